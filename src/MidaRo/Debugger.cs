@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace MidaRo {
+	public class Debugger {
+		public static void LogError(string str) {
+			Debug.LogError(str);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace MidaRo {
+	public class LuaBehaviour : View {
+	}
+}

@@ -1,0 +1,6 @@
+namespace ProtoMsg {
+	public interface IMessage {
+		string Name { get; }
+		object Body { get; }
+	}
+}
