@@ -88,7 +88,7 @@ public class UpdatePanel: LuaBehaviour
 		
 		tipMessageBoxActivite (false);
 		// Upper bound passed to Random.Next when picking a tip.
-		loadTextLen = loadTextlist.Count - 1;
+		loadTextLen = loadTextlist.Count;
 		
 		// Read the bar's laid-out size before collapsing its width to zero; the height is reused
 		// on every later resize.
