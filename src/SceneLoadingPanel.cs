@@ -25,7 +25,7 @@ public class SceneLoadingPanel: View {
 		if (prefab == null) {
 			return null;
 		}
-		GameObject go = Instantiate(prefab) as GameObject;
+		GameObject go = Instantiate(prefab);
 		go.name = "SceneLoadingPanel";
 		panelMgr.SetLayer(go.transform, 4);
 

@@ -2,8 +2,8 @@
 // OnDestroy.
 namespace UnityEngine {
 	public class Object {
-		public static Object Instantiate(Object original) {
-			return ((GameObject)original).Clone();
+		public static T Instantiate<T>(T original) where T : Object {
+			return (T)(Object)(original as GameObject).Clone();
 		}
 
 		public static void Destroy(Object obj) {
