@@ -203,9 +203,9 @@ public class UpdatePanel: LuaBehaviour
 			GameManager gameManager = AppFacade.Instance.GetManager<GameManager> ("GameManager");
 			gameManager.CheckExtractResource ();
 		} else {
-			int platfor = Util.GetRunPlatform ();
+			int platform = Util.GetRunPlatform ();
 			string downURL = string.Empty;
-			if (platfor == 2) {
+			if (platform == 2) {
 				downURL = AppConst.AndroidApkUrl;
 				// Only the last path segment is checked. Example: ".../game.apk" downloads in-app
 				// under the name "game"; any other URL opens in the browser and the app exits.
@@ -221,11 +221,11 @@ public class UpdatePanel: LuaBehaviour
 					Application.OpenURL(downURL);
 					Util.ExitApp();
 				}
-			} else if (platfor == 1) {
+			} else if (platform == 1) {
 				downURL = AppConst.PCExeUrl;
 				Application.OpenURL(downURL);
 				Util.ExitApp();
-			} else if (platfor == 3) {
+			} else if (platform == 3) {
 				downURL = AppConst.IOSUrl;
 			}
 		}
