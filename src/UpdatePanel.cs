@@ -183,9 +183,8 @@ public class UpdatePanel: LuaBehaviour
 		}
 	}
 	string getRandomLoadText(){
-		System.Random i = new System.Random ();
-		int r = i.Next (loadTextLen);
-		return loadTextlist [r];
+		System.Random random = new System.Random ();
+		return loadTextlist [random.Next (loadTextLen)];
 	}
 	void tipMessageBoxActivite(bool showOrHide,string tips=""){
 		tipMessageBox.SetActive (showOrHide);
